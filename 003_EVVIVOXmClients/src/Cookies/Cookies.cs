@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+
+namespace EVVIVO.XmClients.Cookies
+{
+    public static class Cookies
+    {
+        static Encoding charset = Encoding.UTF8;
+
+        private static Guid encKeys = new Guid("00000000-0000-0000-0000-000000000000");
+        private static byte[] encKey; //8
+        private static byte[] iv;     //8
+        private static string cookieFile = "";
+        private static string cookiePath = "";
+        private static string cookieFileName = "Cookies.dat";
+        private static readonly object fileLock = new object();
+        private static Dictionary<string, Cookie> tempCookie = new Dictionary<string, Cookie>();
+
+        static Cookies()
+        {
+            byte[] keys = encKeys.ToByteArray();
+            encKey = keys.Take(8).ToArray();
+            iv = keys.Skip(8).ToArray();
+
+            cookiePath = Path.Combine(EVVIVO.Core.Helper.SystemHelper.BasePath, "Cookies\\");
+            cookieFile = Path.Combine(cookiePath, cookieFileName);
+        }
+
+        internal static void SetCookies(CookieCollection liCookies)
+        {
+            DateTime date = DateTime.Now;
+
+            Dictionary<string, Cookie> valuePairs = GetAllCookies();
+
+            DateTime noneDate = new DateTime();
+
+            foreach (Cookie cookie in liCookies)
+            {
+                // 获取session级别的cookie
+                if (cookie.Expires.CompareTo(noneDate) == 0)
+                {
+                    // 缓存session级别的cookie
+                    if (tempCookie.ContainsKey(cookie.Name))
+                        tempCookie[cookie.Name] = cookie;
+                    else
+                        tempCookie.Add(cookie.Name, cookie);
+                }
+                else
+                {
+                    if (valuePairs.ContainsKey(cookie.Name)) valuePairs[cookie.Name] = cookie;
+                    else valuePairs.Add(cookie.Name, cookie);
+                }
+
+                string content = Newtonsoft.Json.JsonConvert.SerializeObject(valuePairs.Values.ToList());
+
+                content = EVVIVO.Core.Helper.CommonTools.DesEncrypt(content, encKey, iv);
+
+                lock (fileLock)
+                {
+                    File.WriteAllText(cookieFile, content, charset);
+                }
+            }
+        }
+
+        public static Dictionary<string, Cookie> GetAllCookies()
+        {
+            Dictionary<string, Cookie> valuePairs = new Dictionary<string, Cookie>();
+
+            if (!Directory.Exists(cookiePath)) Directory.CreateDirectory(cookiePath);
+
+            if (File.Exists(cookieFile))
+            {
+                string content = "";
+                lock (fileLock)
+                {
+                    content = File.ReadAllText(cookieFile, charset);
+                }
+                if (content.Length > 0)
+                {
+                    try
+                    {
+                        content = EVVIVO.Core.Helper.CommonTools.DesDecrypt(content, encKey, iv);
+                        IEnumerable<Cookie> cookies = Newtonsoft.Json.JsonConvert.DeserializeObject<List<Cookie>>(content).Where(e => e.Domain.IndexOf(XmClient.Domain) >= 0 || XmClient.Domain.IndexOf(e.Domain) >= 0).ToList();
+
+                        DateTime date = DateTime.Now;
+
+                        foreach (Cookie cookie in cookies)
+                        {
+                            if (DateTime.Compare(date, cookie.Expires) <= 0)
+                            {
+                                valuePairs.Add(cookie.Name, cookie);
+                            }
+                        }
+
+
+                        foreach (Cookie cookie in tempCookie.Values)
+                        {
+                            if (!valuePairs.ContainsKey(cookie.Name))
+                            {
+                                valuePairs.Add(cookie.Name, cookie);
+                            }
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        // 加载cookie失败
+                        valuePairs.Clear();
+
+                        try
+                        {
+                            lock (fileLock)
+                            {
+                                File.Delete(cookieFile);
+                            }
+                        }
+                        catch (Exception) { }
+                    }
+                }
+            }
+
+            return valuePairs;
+        }
+
+        public static Cookie GetCookieForKey(string key)
+        {
+            Dictionary<string, Cookie> valuePairs = GetAllCookies();
+
+            if (valuePairs.ContainsKey(key))
+            {
+                return valuePairs[key];
+            }
+
+            return null;
+        }
+
+        internal static CookieContainer ToCookies(Uri uri)
+        {
+            Dictionary<string, Cookie> valuePairs = GetAllCookies();
+
+            CookieContainer container = new CookieContainer();
+
+            foreach (string key in valuePairs.Keys)
+            {
+                container.Add(uri, valuePairs[key]);
+            }
+
+            return container;
+        }
+    }
+}
