@@ -11,7 +11,7 @@ namespace EVVIVO.XmClients.Cookies
     {
         static Encoding charset = Encoding.UTF8;
 
-        private static Guid encKeys = new Guid("00000000-0000-0000-0000-000000000000");
+        private static Guid encKeys = new Guid("3954a04d-a345-4412-8aa6-53b0a54fed31");
         private static byte[] encKey; //8
         private static byte[] iv;     //8
         private static string cookieFile = "";
