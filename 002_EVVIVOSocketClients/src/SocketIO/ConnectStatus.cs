@@ -46,21 +46,15 @@ namespace EVVIVO.SocketIO
     /// </summary>
     public class ErrorEventArgs : EventArgs
     {
-        public ErrorEventArgs(string message, Exception exception = null)
+        public ErrorEventArgs(string message)
         {
             Message = message;
-            Exception = exception;
         }
 
         /// <summary>
         /// 协议报告的错误
         /// </summary>
         public string Message { get; private set; }
-
-        /// <summary>
-        /// 引发错误的异常,协议报告的错误时为null
-        /// </summary>
-        public Exception Exception { get; private set; }
     }
 
     /// <summary>

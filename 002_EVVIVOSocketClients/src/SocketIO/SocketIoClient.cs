@@ -102,7 +102,7 @@ namespace EVVIVO.SocketIO
             catch (Exception ex)
             {
                 Status = ConnectStatus.Closed;
-                OnError?.Invoke(this, new ErrorEventArgs(ex.GetBaseException().Message, ex.GetBaseException()));
+                OnError?.Invoke(this, new ErrorEventArgs(ex.GetBaseException().Message));
             }
         }
 
