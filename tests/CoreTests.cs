@@ -21,7 +21,7 @@ namespace EVVIVO.Tests
             Assert.InRange(d.Distance, 1515000, 1525000);
             Assert.Equal(d.Distance, Chengdu.GetDistance(Beijing).Distance);
             Assert.Equal(d.Distance, Chengdu - Beijing);
-            Assert.InRange(d.Azimuth, 53, 54);
+            Assert.InRange(d.Azimuth, 47, 48);
             Assert.Equal(AzimuthType.NorthEast, d.AzimuthType);
             Assert.Equal("东北", d.AzimuthTypeString);
         }
@@ -36,7 +36,7 @@ namespace EVVIVO.Tests
         [InlineData(-1, 1, 315, AzimuthType.NorthWest)]
         public void AzimuthFollowsTheQuadrant(double dLng, double dLat, double azimuth, AzimuthType type)
         {
-            DistanceAzimuth d = new MapCoordinate(10, 0).GetDistance(new MapCoordinate(10 + dLng, dLat));
+            DistanceAzimuth d = new MapCoordinate(10, -dLat / 2).GetDistance(new MapCoordinate(10 + dLng, dLat / 2));
             Assert.Equal(azimuth, d.Azimuth, 6);
             Assert.Equal(type, d.AzimuthType);
         }
@@ -93,6 +93,7 @@ namespace EVVIVO.Tests
         public void WritesDistanceAndDirection()
         {
             Assert.Equal("东北方向1234.5679m(方位角:45°)", Sample.ToString());
+            Assert.Equal(Sample.ToString(), $"{Sample}");
             Assert.Equal("东北|NorthEast|1234.5679米|1.2346km|1.2346千米|45°|45度|{x}",
                 Sample.ToString("{D}|{d}|{L:m}|{l}|{L:km}|{a}|{A}|{{x}}"));
         }

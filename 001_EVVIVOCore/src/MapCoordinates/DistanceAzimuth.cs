@@ -39,7 +39,8 @@ namespace EVVIVO.Core.MapCoordinates
 
         string IFormattable.ToString(string format, IFormatProvider formatProvider)
         {
-            return ToString(format);
+            // Composite formatting with no specifier, such as $"{value}", passes null: the default text.
+            return format == null ? ToString() : ToString(format);
         }
 
         /// <summary>
@@ -162,6 +163,11 @@ namespace EVVIVO.Core.MapCoordinates
                         break;
                 }
             }
+            // A lone '{' or '}' at the end is refused like one anywhere else.
+            if (o == -1)
+                throw new ArgumentException("存在单独的'}'字符");
+            if (o == 1)
+                throw new ArgumentException("格式化字符串中大括号未结束!");
             // A placeholder that closes on the format's last character is still pending here and
             // is expanded now.
             if (k.Length > 0)

@@ -166,9 +166,10 @@ namespace EVVIVO.Core.MapCoordinates
             double lng = start.m_RadLo - end.m_RadLo;
 
             double distance = 2 * Math.Asin(Math.Sqrt(Math.Pow(Math.Sin(lat / 2), 2) + Math.Cos(start.m_RadLa) * Math.Cos(end.m_RadLa) * Math.Pow(Math.Sin(lng / 2), 2))) * 6378137.0;
-            // Base angle in [0, 90] against the north-south axis. When lat is 0, lng/lat is
-            // infinite and Atan gives 90, which is due east or west.
-            double angle = Math.Atan(Math.Abs(lng / lat)) * 180.0 / Math.PI;
+            // Base angle in [0, 90] against the north-south axis. A degree of longitude is shorter
+            // by the cosine of the latitude, so lng is scaled by the cosine at the middle latitude.
+            // When lat is 0, the ratio is infinite and Atan gives 90, which is due east or west.
+            double angle = Math.Atan(Math.Abs(lng * Math.Cos((start.m_RadLa + end.m_RadLa) / 2) / lat)) * 180.0 / Math.PI;
 
             // Moves the base angle into its quadrant. For example, going south-east with a base of
             // 30 gives 150, and going south-west gives 210.

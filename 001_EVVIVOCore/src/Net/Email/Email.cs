@@ -146,6 +146,11 @@ namespace EVVIVO.Core.Net.Email
             {
                 throw;
             }
+            finally
+            {
+                email.Dispose();
+                client.Dispose();
+            }
         }
 
         public static EmailStatus SendEmail(EmailInfo email)
