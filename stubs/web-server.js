@@ -5,7 +5,8 @@
 // size, and Cookies the cookies it was sent. A field named "Data" is answered as Data itself, so a
 // list comes back as a list. Status is 1, Total the number of fields, Message "<method> <path>".
 // Each reply sets the persistent cookie "persist" (expiring after the "expires" field's seconds,
-// else a day) and the session cookie "session"; a "delay" field (ms) holds the reply back.
+// else a day) and the session cookie "session"; a "cookie" field names one more persistent cookie
+// to set, and a "delay" field (ms) holds the reply back.
 // Any other path gets HTTP 404 with a JSON body.
 // Port: first argument, else WEB_PORT, else 5080. Prints "listening <port>" when ready.
 const http = require('http');
@@ -76,6 +77,7 @@ const server = http.createServer((req, res) => {
             'persist=' + encodeURIComponent(url.pathname) + '; Path=/; Expires=' + new Date(Date.now() + seconds * 1000).toUTCString(),
             'session=' + Date.now() + '; Path=/'
         ];
+        if (fields.cookie) res.cookies.push(fields.cookie + '=1; Path=/; Expires=' + new Date(Date.now() + 86400000).toUTCString());
         const total = Object.keys(fields).length;
         const data = 'Data' in fields ? fields.Data : Object.assign({}, fields, { Files: files, Cookies: cookies });
         setTimeout(() => reply(200, { Status: 1, Total: total, Message: req.method + ' ' + url.pathname, Data: data }),

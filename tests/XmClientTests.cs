@@ -8,8 +8,10 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace EVVIVO.Tests
@@ -196,8 +198,20 @@ namespace EVVIVO.Tests
         {
             XmClient.Send<JObject>("api/first", RequestMethod.GET, null);
             File.WriteAllText(CookieFile, "not a cookie file");
-            Assert.Empty(Cookies.GetAllCookies());
+            Assert.Equal(new[] { "session" }, Cookies.GetAllCookies().Keys);
             Assert.False(File.Exists(CookieFile));
+        }
+
+        [Fact]
+        public void CookiesOfRequestsThatFinishTogetherAreAllKept()
+        {
+            Task[] requests = Enumerable.Range(0, 20).Select(i => Task.Factory.StartNew(() =>
+                XmClient.Send<JObject>("api/together", RequestMethod.GET, new Dictionary<string, List<object>>() { { "cookie", new List<object>() { "together" + i } } }),
+                TaskCreationOptions.LongRunning)).ToArray();
+            Task.WaitAll(requests);
+            Dictionary<string, Cookie> all = Cookies.GetAllCookies();
+            for (int i = 0; i < 20; i++)
+                Assert.Contains("together" + i, all.Keys);
         }
     }
 }

@@ -34,34 +34,38 @@ namespace EVVIVO.XmClients.Cookies
         {
             DateTime date = DateTime.Now;
 
-            Dictionary<string, Cookie> valuePairs = GetAllCookies();
-
-            DateTime noneDate = new DateTime();
-
-            foreach (Cookie cookie in liCookies)
+            // 读出、合并、写回在同一个锁内,同时完成的请求不会互相覆盖
+            lock (fileLock)
             {
-                // 获取session级别的cookie
-                if (cookie.Expires.CompareTo(noneDate) == 0)
+                Dictionary<string, Cookie> valuePairs = GetAllCookies();
+
+                DateTime noneDate = new DateTime();
+
+                foreach (Cookie cookie in liCookies)
                 {
-                    // 缓存session级别的cookie
-                    if (tempCookie.ContainsKey(cookie.Name))
-                        tempCookie[cookie.Name] = cookie;
+                    // 获取session级别的cookie
+                    if (cookie.Expires.CompareTo(noneDate) == 0)
+                    {
+                        // 缓存session级别的cookie
+                        if (tempCookie.ContainsKey(cookie.Name))
+                            tempCookie[cookie.Name] = cookie;
+                        else
+                            tempCookie.Add(cookie.Name, cookie);
+                    }
                     else
-                        tempCookie.Add(cookie.Name, cookie);
-                }
-                else
-                {
-                    if (valuePairs.ContainsKey(cookie.Name)) valuePairs[cookie.Name] = cookie;
-                    else valuePairs.Add(cookie.Name, cookie);
-                }
+                    {
+                        if (valuePairs.ContainsKey(cookie.Name)) valuePairs[cookie.Name] = cookie;
+                        else valuePairs.Add(cookie.Name, cookie);
+                    }
 
-                string content = Newtonsoft.Json.JsonConvert.SerializeObject(valuePairs.Values.ToList());
+                    string content = Newtonsoft.Json.JsonConvert.SerializeObject(valuePairs.Values.ToList());
 
-                content = EVVIVO.Core.Helper.CommonTools.DesEncrypt(content, encKey, iv);
+                    content = EVVIVO.Core.Helper.CommonTools.DesEncrypt(content, encKey, iv);
 
-                lock (fileLock)
-                {
-                    File.WriteAllText(cookieFile, content, charset);
+                    lock (fileLock)
+                    {
+                        File.WriteAllText(cookieFile, content, charset);
+                    }
                 }
             }
         }
@@ -70,54 +74,58 @@ namespace EVVIVO.XmClients.Cookies
         {
             Dictionary<string, Cookie> valuePairs = new Dictionary<string, Cookie>();
 
-            if (!Directory.Exists(cookiePath)) Directory.CreateDirectory(cookiePath);
-
-            if (File.Exists(cookieFile))
+            // 文件和session级别的cookie只在锁内读写
+            lock (fileLock)
             {
-                string content = "";
-                lock (fileLock)
+                if (!Directory.Exists(cookiePath)) Directory.CreateDirectory(cookiePath);
+
+                if (File.Exists(cookieFile))
                 {
-                    content = File.ReadAllText(cookieFile, charset);
-                }
-                if (content.Length > 0)
-                {
-                    try
+                    string content = "";
+                    lock (fileLock)
                     {
-                        content = EVVIVO.Core.Helper.CommonTools.DesDecrypt(content, encKey, iv);
-                        IEnumerable<Cookie> cookies = Newtonsoft.Json.JsonConvert.DeserializeObject<List<Cookie>>(content).Where(e => e.Domain.IndexOf(XmClient.Domain) >= 0 || XmClient.Domain.IndexOf(e.Domain) >= 0).ToList();
-
-                        DateTime date = DateTime.Now;
-
-                        foreach (Cookie cookie in cookies)
-                        {
-                            if (DateTime.Compare(date, cookie.Expires) <= 0)
-                            {
-                                valuePairs.Add(cookie.Name, cookie);
-                            }
-                        }
-
-
-                        foreach (Cookie cookie in tempCookie.Values)
-                        {
-                            if (!valuePairs.ContainsKey(cookie.Name))
-                            {
-                                valuePairs.Add(cookie.Name, cookie);
-                            }
-                        }
+                        content = File.ReadAllText(cookieFile, charset);
                     }
-                    catch (Exception)
+                    if (content.Length > 0)
                     {
-                        // 加载cookie失败
-                        valuePairs.Clear();
-
                         try
                         {
-                            lock (fileLock)
+                            content = EVVIVO.Core.Helper.CommonTools.DesDecrypt(content, encKey, iv);
+                            IEnumerable<Cookie> cookies = Newtonsoft.Json.JsonConvert.DeserializeObject<List<Cookie>>(content).Where(e => e.Domain.IndexOf(XmClient.Domain) >= 0 || XmClient.Domain.IndexOf(e.Domain) >= 0).ToList();
+
+                            DateTime date = DateTime.Now;
+
+                            foreach (Cookie cookie in cookies)
                             {
-                                File.Delete(cookieFile);
+                                if (DateTime.Compare(date, cookie.Expires) <= 0)
+                                {
+                                    valuePairs.Add(cookie.Name, cookie);
+                                }
                             }
                         }
-                        catch (Exception) { }
+                        catch (Exception)
+                        {
+                            // 加载cookie失败
+                            valuePairs.Clear();
+
+                            try
+                            {
+                                lock (fileLock)
+                                {
+                                    File.Delete(cookieFile);
+                                }
+                            }
+                            catch (Exception) { }
+                        }
+                    }
+                }
+
+                // session级别的cookie只在内存中,文件读取失败时也保留
+                foreach (Cookie cookie in tempCookie.Values)
+                {
+                    if (!valuePairs.ContainsKey(cookie.Name))
+                    {
+                        valuePairs.Add(cookie.Name, cookie);
                     }
                 }
             }
