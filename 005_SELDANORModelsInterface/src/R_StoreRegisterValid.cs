@@ -42,6 +42,6 @@ namespace SELDANOR.Models.Interface
         /// <summary>
         /// 是否该店铺主账号  null-总后台第一次登录（验证门店） true-商家登录（验证iD） false-服务员登录（验证IDSerialToken）
         /// </summary>
-        public bool IsMainAccount { get; set; } //是否该店铺主账号
+        public bool? IsMainAccount { get; set; } //是否该店铺主账号
     }
 }
