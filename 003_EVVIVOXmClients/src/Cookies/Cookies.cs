@@ -62,10 +62,7 @@ namespace EVVIVO.XmClients.Cookies
 
                     content = EVVIVO.Core.Helper.CommonTools.DesEncrypt(content, encKey, iv);
 
-                    lock (fileLock)
-                    {
-                        File.WriteAllText(cookieFile, content, charset);
-                    }
+                    File.WriteAllText(cookieFile, content, charset);
                 }
             }
         }
@@ -82,10 +79,7 @@ namespace EVVIVO.XmClients.Cookies
                 if (File.Exists(cookieFile))
                 {
                     string content = "";
-                    lock (fileLock)
-                    {
-                        content = File.ReadAllText(cookieFile, charset);
-                    }
+                    content = File.ReadAllText(cookieFile, charset);
                     if (content.Length > 0)
                     {
                         try
@@ -110,10 +104,7 @@ namespace EVVIVO.XmClients.Cookies
 
                             try
                             {
-                                lock (fileLock)
-                                {
-                                    File.Delete(cookieFile);
-                                }
+                                File.Delete(cookieFile);
                             }
                             catch (Exception) { }
                         }
