@@ -49,27 +49,27 @@ namespace EVVIVO.Core.MapCoordinates
         /// </summary>
         public string ToString(string format)
         {
-            string d = string.Empty;
+            string result = string.Empty;
             //大括号井字符串
-            string k = string.Empty;
+            string key = string.Empty;
             //大括号冒号后格式化说明符
-            string f = string.Empty;
+            string spec = string.Empty;
             //状态:-1=遇到单独的'}';0=未打开;1=刚开启大括号;2=开启大括号,未输入冒号后的格式化说明符;3=开启大括号,已输入冒号后的格式化说明符;4=大括号已关闭
-            int o = 0;
+            int state = 0;
             // True while a placeholder is open and not yet closed; at the end it tells an unclosed
             // brace from a finished one.
-            bool h = false;
+            bool open = false;
             foreach (char ch in format)
             {
-                switch (o)
+                switch (state)
                 {
                     // A lone '}' must be followed by a second '}' to count as a literal brace.
                     case -1:
                         switch (ch) 
                         {
                             case '}':
-                                o = 0;
-                                d += '}';
+                                state = 0;
+                                result += '}';
                                 break;
 
                             default:
@@ -80,15 +80,15 @@ namespace EVVIVO.Core.MapCoordinates
                         switch (ch) 
                         {
                             case '{':
-                                o = 1;
+                                state = 1;
                                 
                                 break;
                             case '}':
-                                o = -1;
+                                state = -1;
                                 
                                 break;
                             default:
-                                d += ch;
+                                result += ch;
                                 break;
                         }
                         break;
@@ -98,17 +98,17 @@ namespace EVVIVO.Core.MapCoordinates
                         switch (ch)
                         {
                             case '{':
-                                o = 0;
-                                d += '{';
+                                state = 0;
+                                result += '{';
                                 break;
                             case '}':
                                 throw new ArgumentException("无法识别字符串\"{}\"");
                             case ':':
                                 throw new ArgumentException("无法识别字符串\"{:\"");
                             default:
-                                k += ch;
-                                h = true;
-                                o = 2;
+                                key += ch;
+                                open = true;
+                                state = 2;
                                 break;
                         }
                         break;
@@ -118,14 +118,14 @@ namespace EVVIVO.Core.MapCoordinates
                         switch (ch)
                         {
                             case ':':
-                                o = 3;
+                                state = 3;
                                 break;
                             case '}':
-                                h = false;
-                                o = 4;
+                                open = false;
+                                state = 4;
                                 break;
                             default:
-                                k += ch;
+                                key += ch;
                                 break;
                         }
                         break;
@@ -133,90 +133,90 @@ namespace EVVIVO.Core.MapCoordinates
                         switch (ch)
                         {
                             case '}':
-                                h = false;
-                                o = 4;
+                                open = false;
+                                state = 4;
                                 break;
                             default:
-                                f += ch;
+                                spec += ch;
                                 break;
                         }
                         break;
                     // The closed placeholder is only expanded when the next character arrives, so
                     // this character is handled as if the state were 0.
                     case 4:
-                        d += GetToStringStr(k, f);
-                        k = string.Empty;
-                        f = string.Empty;
+                        result += GetToStringStr(key, spec);
+                        key = string.Empty;
+                        spec = string.Empty;
                         switch (ch) 
                         {
                             case '{':
-                                o = 1;
+                                state = 1;
                                 break;
                             case '}':
-                                o = -1;
+                                state = -1;
                                 break;
                             default:
-                                d += ch;
-                                o = 0;
+                                result += ch;
+                                state = 0;
                                 break;
                         }
                         break;
                 }
             }
             // A lone '{' or '}' at the end is refused like one anywhere else.
-            if (o == -1)
+            if (state == -1)
                 throw new ArgumentException("存在单独的'}'字符");
-            if (o == 1)
+            if (state == 1)
                 throw new ArgumentException("格式化字符串中大括号未结束!");
             // A placeholder that closes on the format's last character is still pending here and
             // is expanded now.
-            if (k.Length > 0)
+            if (key.Length > 0)
             {
-                if (h)
+                if (open)
                     throw new ArgumentException("格式化字符串中大括号未结束!");
-                d += GetToStringStr(k, f);
+                result += GetToStringStr(key, spec);
             }
-            return d;
+            return result;
         }
 
-        private string GetToStringStr(string t,string ta) 
+        private string GetToStringStr(string key,string spec) 
         {
-            switch (t) 
+            switch (key) 
             {
                 case "D":
                 case "d":
-                    if (t == "D")
+                    if (key == "D")
                         return this.AzimuthTypeString;
                     return this.AzimuthType.ToString();
                 case "l":
                 case "L":
-                    double d = this.distance;
-                    string l = ta;
+                    double value = this.distance;
+                    string unit;
                     // An empty specifier means kilometres, so "{l}" and "{l:km}" match; case and
                     // surrounding spaces are ignored.
-                    switch (ta.Trim().ToLower()) 
+                    switch (spec.Trim().ToLower()) 
                     {
                         case "":
                         case "km":
                             // Distance is stored in metres; 16 becomes 0.016 km.
-                            d = d / 1000d;
+                            value = value / 1000d;
                             // Keeps four decimal places: 1234.56789 m gives 1.2346 km.
-                            d = Math.Round(d * 10000) / 10000;
-                            l = t == "L" ? "千米" : "km";
-                            return d + l;
+                            value = Math.Round(value * 10000) / 10000;
+                            unit = key == "L" ? "千米" : "km";
+                            return value + unit;
                         case "m":
-                            d = Math.Round(d * 10000) / 10000;
-                            l = t == "L" ? "米" : "m";
-                            return d + l;
+                            value = Math.Round(value * 10000) / 10000;
+                            unit = key == "L" ? "米" : "m";
+                            return value + unit;
                     }
                     // An unknown unit ends at the exception below.
                     break;
                 case "A":
                 case "a":
                     // The stored value is printed as it is, so -1 (centre) prints as "-1°".
-                    return this.Azimuth + (t == "A" ? "度" : "°");
+                    return this.Azimuth + (key == "A" ? "度" : "°");
             }
-            throw new ArgumentException("格式化字符串{" + t + ":" + ta + "}无法识别", "format");
+            throw new ArgumentException("格式化字符串{" + key + ":" + spec + "}无法识别", "format");
         }
 
         #region 属性

@@ -155,11 +155,11 @@ namespace EVVIVO.Core.MapCoordinates
         /// </summary>
         public static DistanceAzimuth GetDistance(MapCoordinate start, MapCoordinate end)
         {
-            double differ1 = end.longitude - start.longitude;
-            double differ2 = end.latitude - start.latitude;
+            double lngDiffer = end.longitude - start.longitude;
+            double latDiffer = end.latitude - start.latitude;
             // Identical points return Azimuth -1 as a marker and distance 0. This also avoids the
             // 0/0 below.
-            if (differ1 == 0 && differ2 == 0)
+            if (lngDiffer == 0 && latDiffer == 0)
                 return new DistanceAzimuth() { Azimuth = -1, Distance = 0 };
 
             double lat = start.m_RadLa - end.m_RadLa;
@@ -173,15 +173,15 @@ namespace EVVIVO.Core.MapCoordinates
 
             // Moves the base angle into its quadrant. For example, going south-east with a base of
             // 30 gives 150, and going south-west gives 210.
-            if (differ1 > 0 && differ2 < 0)
+            if (lngDiffer > 0 && latDiffer < 0)
             {
                 angle = 180 - angle;
             }
-            else if (differ1 <= 0 && differ2 < 0)
+            else if (lngDiffer <= 0 && latDiffer < 0)
             {
                 angle = 180 + angle;
             }
-            else if (differ1 < 0 && differ2 >= 0)
+            else if (lngDiffer < 0 && latDiffer >= 0)
             {
                 angle = 360 - angle;
             }

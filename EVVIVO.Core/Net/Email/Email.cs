@@ -1,4 +1,3 @@
-using System;
 using System.Net.Mail;
 using System.Net;
 using System.Text;
@@ -141,10 +140,6 @@ namespace EVVIVO.Core.Net.Email
             {
                 client.Send(email);
                 return EmailStatus.Success;
-            }
-            catch (Exception)
-            {
-                throw;
             }
             finally
             {
