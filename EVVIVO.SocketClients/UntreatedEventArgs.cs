@@ -21,10 +21,10 @@ namespace EVVIVO.SocketClients
 		/// <summary>
 		/// Internal so only this assembly creates it; values never change afterward.
 		/// </summary>
-		internal UntreatedEventArgs(string eName, object d)
+		internal UntreatedEventArgs(string eventName, object data)
 		{
-			eventName = eName;
-			data = d;
+			this.eventName = eventName;
+			this.data = data;
 		}
 	}
 }

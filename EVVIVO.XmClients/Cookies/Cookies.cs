@@ -18,7 +18,7 @@ namespace EVVIVO.XmClients.Cookies
         private static string cookiePath = "";
         private static string cookieFileName = "Cookies.dat";
         private static readonly object fileLock = new object();
-        private static Dictionary<string, Cookie> tempCookie = new Dictionary<string, Cookie>();
+        private static Dictionary<string, Cookie> sessionCookies = new Dictionary<string, Cookie>();
 
         static Cookies()
         {
@@ -30,10 +30,8 @@ namespace EVVIVO.XmClients.Cookies
             cookieFile = Path.Combine(cookiePath, cookieFileName);
         }
 
-        internal static void SetCookies(CookieCollection liCookies)
+        internal static void SetCookies(CookieCollection cookies)
         {
-            DateTime date = DateTime.Now;
-
             // 读出、合并、写回在同一个锁内,同时完成的请求不会互相覆盖
             lock (fileLock)
             {
@@ -41,16 +39,16 @@ namespace EVVIVO.XmClients.Cookies
 
                 DateTime noneDate = new DateTime();
 
-                foreach (Cookie cookie in liCookies)
+                foreach (Cookie cookie in cookies)
                 {
                     // 获取session级别的cookie
                     if (cookie.Expires.CompareTo(noneDate) == 0)
                     {
                         // 缓存session级别的cookie
-                        if (tempCookie.ContainsKey(cookie.Name))
-                            tempCookie[cookie.Name] = cookie;
+                        if (sessionCookies.ContainsKey(cookie.Name))
+                            sessionCookies[cookie.Name] = cookie;
                         else
-                            tempCookie.Add(cookie.Name, cookie);
+                            sessionCookies.Add(cookie.Name, cookie);
                     }
                     else
                     {
@@ -78,8 +76,7 @@ namespace EVVIVO.XmClients.Cookies
 
                 if (File.Exists(cookieFile))
                 {
-                    string content = "";
-                    content = File.ReadAllText(cookieFile, charset);
+                    string content = File.ReadAllText(cookieFile, charset);
                     if (content.Length > 0)
                     {
                         try
@@ -112,7 +109,7 @@ namespace EVVIVO.XmClients.Cookies
                 }
 
                 // session级别的cookie只在内存中,文件读取失败时也保留
-                foreach (Cookie cookie in tempCookie.Values)
+                foreach (Cookie cookie in sessionCookies.Values)
                 {
                     if (!valuePairs.ContainsKey(cookie.Name))
                     {
