@@ -93,10 +93,7 @@ namespace SELDANOR.Caches
         private static DataTable _ALLDISHES = null; //所有菜肴
         private static DataTable[] _ALLDAYTEMPLET = null;//三餐菜谱
 
-        /// <summary>
-        /// The cast turns the double literal into decimal, giving exactly 0.1m.
-        /// </summary>
-        public static decimal DEVIATIONVALUE = (decimal)0.1;
+        public static decimal DEVIATIONVALUE = 0.1m;
         #endregion
 
         /// <summary>
