@@ -163,19 +163,15 @@ namespace EVVIVO.Core.MapCoordinates
                         break;
                 }
             }
-            // A lone '{' or '}' at the end is refused like one anywhere else.
+            // A lone '{' or '}' at the end, or a placeholder that never closes, is refused.
             if (state == -1)
                 throw new ArgumentException("存在单独的'}'字符");
-            if (state == 1)
+            if (state == 1 || open)
                 throw new ArgumentException("格式化字符串中大括号未结束!");
             // A placeholder that closes on the format's last character is still pending here and
             // is expanded now.
             if (key.Length > 0)
-            {
-                if (open)
-                    throw new ArgumentException("格式化字符串中大括号未结束!");
                 result += GetToStringStr(key, spec);
-            }
             return result;
         }
 
