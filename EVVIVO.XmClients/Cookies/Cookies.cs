@@ -55,7 +55,11 @@ namespace EVVIVO.XmClients.Cookies
                         if (valuePairs.ContainsKey(cookie.Name)) valuePairs[cookie.Name] = cookie;
                         else valuePairs.Add(cookie.Name, cookie);
                     }
+                }
 
+                // 有cookie时写回一次
+                if (cookies.Count > 0)
+                {
                     string content = Newtonsoft.Json.JsonConvert.SerializeObject(valuePairs.Values.ToList());
 
                     content = EVVIVO.Core.Helper.CommonTools.DesEncrypt(content, encKey, iv);
